@@ -1,0 +1,6 @@
+namespace AudioEngine.Audio;
+
+public enum Effect
+{
+    None
+}

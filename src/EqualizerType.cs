@@ -1,0 +1,7 @@
+namespace AudioEngine.Audio;
+
+public enum EqualizerType
+{
+    Basic,
+    Advanced
+}
