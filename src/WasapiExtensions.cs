@@ -17,18 +17,16 @@ public static class WasapiExtensions
     public static MMDevice? ToMMDevice(this DeviceInformation device)
     {
         using var enumerator = new MMDeviceEnumerator();
-        MMDevice? toReturn = null;
         try
         {
             // Any failure, including an ID with no matching audio part, gives null rather than an
             // exception.
-            toReturn = enumerator.GetDevice(device.Id.GetAudioId());
+            return enumerator.GetDevice(device.Id.GetAudioId());
         }
-        catch (Exception) 
+        catch (Exception)
         {
-
+            return null;
         }
-        return toReturn;
     }
     
     internal static bool IsBoom(this DeviceInformation device) => device.Name.Contains("Boom Audio");
@@ -43,8 +41,7 @@ public static class WasapiExtensions
     }
     public static bool IsHeadphone(this DeviceInformation device)
     {
-        var properties = device?.Properties;
-        if (properties?.TryGetValue(PropertyKeys.PKEY_AudioEndpoint_FormFactor, out object? value) == true)
+        if (device?.Properties?.TryGetValue(PropertyKeys.PKEY_AudioEndpoint_FormFactor, out object? value) == true)
         {
             // The stored value is unboxed as this enum type; a missing value counts as unknown.
             var formFactor = (EndpointFormFactor)(value ?? EndpointFormFactor.UnknownFormFactor);
