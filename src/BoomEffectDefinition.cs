@@ -15,7 +15,7 @@ public class BoomEffectDefinition : IAudioEffectDefinition
         get
         {
             // Enum values are stored as int, so the getter casts back from the boxed int.
-            if (!Properties.ContainsKey("effect")) return AudioEngine.Audio.Effect.None;
+            if (!Properties.ContainsKey("effect")) return Effect.None;
             return (Effect)Properties["effect"];
         }
         set => Properties["effect"] = (int)value;
@@ -156,6 +156,6 @@ public class BoomEffectDefinition : IAudioEffectDefinition
     public BoomEffectDefinition()
     {
         OutputDeviceType = PlaybackDeviceType.BuiltInSpeakers;
-        Effect = AudioEngine.Audio.Effect.None;
+        Effect = Effect.None;
     }
 }
